@@ -328,6 +328,38 @@ namespace FractalsIn4DSpace {
 			GetFractal(GetPositions());	
 		}
 
+		/// <summary>
+		/// Turns the view in the plane of the two screen axes by change radians and recalculates.
+		/// </summary>
+		private void Rotate(double change) {
+			Rotation rotation						= m_Rotations.Find(r => r.FirstDimension == m_iHorozontal && r.SecondDimension == m_iVertical);
+			if (rotation == null) {
+				rotation							= new Rotation();
+				rotation.FirstDimension				= m_iHorozontal;
+				rotation.SecondDimension			= m_iVertical;
+				m_Rotations.Add(rotation);
+			}
+			rotation.Angle							+= change;
+			txtAngle.Text							= rotation.Angle.ToString("f4");
+			GetFractal(GetPositions());
+		}
+
+		private void brnMinusMinus_Click(object sender, EventArgs e) {
+			Rotate(-Varibles.RotateValueChange * Varibles.PlusPlusMultiply);
+		}
+
+		private void btnMinus_Click(object sender, EventArgs e) {
+			Rotate(-Varibles.RotateValueChange);
+		}
+
+		private void btnPlus_Click(object sender, EventArgs e) {
+			Rotate(Varibles.RotateValueChange);
+		}
+
+		private void btnPlusPlus_Click(object sender, EventArgs e) {
+			Rotate(Varibles.RotateValueChange * Varibles.PlusPlusMultiply);
+		}
+
 		private void panelScreen_MouseDown(object sender, MouseEventArgs e) {
 			m_DrawRectangle	= true;
 			m_RecBeg.X		= e.X;
@@ -738,6 +770,7 @@ namespace FractalsIn4DSpace {
 			this.btnPlusPlus.TabIndex					= 3;
 			this.btnPlusPlus.Text						= ">>";
 			this.btnPlusPlus.UseVisualStyleBackColor	= true;
+			this.btnPlusPlus.Click						+= new EventHandler(this.btnPlusPlus_Click);
 			// 
 			// brnMinusMinus
 			// 
@@ -747,6 +780,7 @@ namespace FractalsIn4DSpace {
 			this.brnMinusMinus.TabIndex					= 2;
 			this.brnMinusMinus.Text						= "<<";
 			this.brnMinusMinus.UseVisualStyleBackColor	= true;
+			this.brnMinusMinus.Click					+= new EventHandler(this.brnMinusMinus_Click);
 			// 
 			// btnPlus
 			// 
@@ -756,6 +790,7 @@ namespace FractalsIn4DSpace {
 			this.btnPlus.TabIndex						= 1;
 			this.btnPlus.Text							= ">";
 			this.btnPlus.UseVisualStyleBackColor		= true;
+			this.btnPlus.Click							+= new EventHandler(this.btnPlus_Click);
 			// 
 			// btnMinus
 			// 
@@ -765,6 +800,7 @@ namespace FractalsIn4DSpace {
 			this.btnMinus.TabIndex						= 0;
 			this.btnMinus.Text							= "<";
 			this.btnMinus.UseVisualStyleBackColor		= true;
+			this.btnMinus.Click							+= new EventHandler(this.btnMinus_Click);
 			// 
 			// Fractal2DInND
 			// 

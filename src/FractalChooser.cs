@@ -297,10 +297,12 @@ namespace FractalsIn4DSpace
             SetEnabledButtons();
             FillInSmallFractals();
             m_RequestForCalculate = true;
-            // Moves calculation to the first unfinished preview of the new page; the job already
-            // running keeps its index until it finishes.
+            // Moves calculation to the first unfinished preview of the new page. The running job
+            // is restarted there, so its picture cannot land on the new index.
             m_RequestNr = (nr-1) * PageSize;
             SetCurrentlyCalculated();
+            m_Maker.Discontinue();
+            MakeFractal(m_CurrentlyCalculatedFractal);
 
         }
 
@@ -315,6 +317,8 @@ namespace FractalsIn4DSpace
             m_RequestForCalculate = true;
             m_RequestNr = (nr + 1) * PageSize;
             SetCurrentlyCalculated();
+            m_Maker.Discontinue();
+            MakeFractal(m_CurrentlyCalculatedFractal);
         }
 
         private void txtPageNr_Validated(object sender, EventArgs e)

@@ -151,9 +151,8 @@ namespace FractalsIn4DSpace{
            {
                if (IColors[i].ColorNr > IterationColorAmount[IColors[i].IterationNr])
                {
-                   // Both operands are integers, so the quotient is truncated before it is stored.
-                   // It is 0 for every band below amountOfColors.
-                   IterationColorAmount[IColors[i].IterationNr] = IColors[i].ColorNr / amountOfColors;
+                   // The band's share of all bands, in 0..1.
+                   IterationColorAmount[IColors[i].IterationNr] = (double)IColors[i].ColorNr / amountOfColors;
                }
            }
            return IterationColorAmount;

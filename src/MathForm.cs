@@ -1,0 +1,8 @@
+namespace FractalsIn4DSpace
+{
+    using System.Windows.Forms;
+
+    public class MathForm : Form
+    {
+    }
+}
