@@ -418,9 +418,18 @@ namespace FractalsIn4DSpace {
 				double dy							= dRadiousScreenMin + iY / iClientHeight * 2* m_dRadious;
 
 				// Only the two dimensions shown on screen move; every other position stays as it
-				// was.
+				// was. The square's centre is turned like every sampled point, so a rotated view
+				// zooms onto what the square showed.
+				double[] dCentre					= GetPositions();
 				m_PositionInDimension[m_iHorozontal].SetValueJ(GetX(m_PositionInDimension[m_iHorozontal].GetValueJ(),dx));
 				m_PositionInDimension[m_iVertical].SetValueJ(GetX(m_PositionInDimension[m_iVertical].GetValueJ(), dy));
+				double[] dTarget					= GetPositions();
+				foreach (Rotation rotation in m_Rotations) {
+					rotation.Rotate(dTarget, dCentre);
+				}
+				for (int i = 0; i < m_Dim; i++) {
+					m_PositionInDimension[i].SetValueJ(dTarget[i]);
+				}
 
 
 				// Positions are read before the radius shrinks, and the offsets above used the old
