@@ -98,6 +98,7 @@ namespace FractalsIn4DSpace {
 		}
 		public void SetVaribles(Varibles vars) {
 			m_Varibles					= vars;
+			textBox1.Text				= m_Varibles.LSmoothBrightness.ToString("f4");
 		}
 
 
