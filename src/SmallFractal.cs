@@ -13,6 +13,7 @@ namespace FractalsIn4DSpace
     {
         private int m_Dim;
         private int m_Nr;
+        private FractalNumber m_Number;
         private bool m_HasBitmap;
         private Button btnFractal;
 
@@ -22,9 +23,9 @@ namespace FractalsIn4DSpace
         {
             m_Dim = dim;
             m_Nr = nr;
+            m_Number = Numberers.GetNumberer(dim).ReturnNumberNr(nr);
             InitializeComponent();
-            FractalNumber fn = Numberers.GetNumberer(dim).ReturnNumberNr(nr);
-            btnFractal.Text = "x" + fn.HorizontalNr() + ", x" + fn.VerticalNr();
+            btnFractal.Text = "x" + m_Number.HorizontalNr() + ", x" + m_Number.VerticalNr();
         }
 
         public bool HasBitmapSet()
@@ -50,8 +51,7 @@ namespace FractalsIn4DSpace
 
         private void btnFractal_Click(object sender, EventArgs e)
         {
-            FractalNumber fn = Numberers.GetNumberer(m_Dim).ReturnNumberNr(m_Nr);
-            Fractal2DInND fractal = new Fractal2DInND(m_Dim, m_Nr, fn.HorizontalNr(), fn.VerticalNr());
+            Fractal2DInND fractal = new Fractal2DInND(m_Dim, m_Nr, m_Number.HorizontalNr(), m_Number.VerticalNr());
             fractal.MdiParent = MdiParent;
             fractal.Text = "2D Fractal in " + m_Dim + "D Space";
             fractal.Show();
