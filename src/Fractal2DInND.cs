@@ -365,21 +365,23 @@ namespace FractalsIn4DSpace {
 			m_DrawRectangle	= true;
 			m_RecBeg.X		= e.X;
 			m_RecBeg.Y		= e.Y;
+			// A new press starts with no square, so a click without a drag zooms nowhere.
+			m_Rectangle.Size	= Size.Empty;
 		}
 
 		private void panelScreen_MouseMove(object sender, MouseEventArgs e) {
 			if (m_DrawRectangle) {
-				m_Rectangle.X		= m_RecBeg.X;
-				m_Rectangle.Y		= m_RecBeg.Y;
-				// Dragging up or left gives negative sizes, and the larger of the two signed
-				// values wins, so the square is not always the visible drag size.
-				m_Rectangle.Width	= e.X - m_RecBeg.X;
-				m_Rectangle.Height	= e.Y - m_RecBeg.Y;				
+				// The larger of the two drag sizes wins, and the square grows from the press
+				// towards the pointer, so dragging up or left puts it above or left of the press.
+				m_Rectangle.Width	= Math.Abs(e.X - m_RecBeg.X);
+				m_Rectangle.Height	= Math.Abs(e.Y - m_RecBeg.Y);
 				if (m_Rectangle.Width > m_Rectangle.Height) {
 					m_Rectangle.Height = m_Rectangle.Width;
 				} else {
 					m_Rectangle.Width = m_Rectangle.Height;
 				}
+				m_Rectangle.X		= e.X < m_RecBeg.X ? m_RecBeg.X - m_Rectangle.Width : m_RecBeg.X;
+				m_Rectangle.Y		= e.Y < m_RecBeg.Y ? m_RecBeg.Y - m_Rectangle.Height : m_RecBeg.Y;
 				Rectangle invalidate = m_Rectangle;
 				// Invalidating a slightly larger area keeps the pen stroke at the edges from being
 				// left behind.
@@ -396,6 +398,9 @@ namespace FractalsIn4DSpace {
 
 			m_DrawRectangle	= false;
 			panelScreen.Invalidate();
+			if (m_Rectangle.Width == 0) {
+				return;
+			}
 
 			// Only Shift alone counts; Shift with another modifier still shows the confirmation
 			// box.

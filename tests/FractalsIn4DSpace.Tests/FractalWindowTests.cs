@@ -114,6 +114,30 @@ namespace FractalsIn4DSpace.Tests
         }
 
         [Fact]
+        public void ZoomSquareFollowsTheDragAndAClickZoomsNowhere()
+        {
+            using (Fractal2DInND fractal = new Fractal2DInND(2, 0, 0, 1))
+            using (Reach.Answer(dialog => dialog.DialogResult = DialogResult.OK))
+            {
+                double radius = fractal.Radious;
+                double width = Reach.Field<Panel>(fractal, "panelScreen").ClientSize.Width;
+                // Dragged up and left from (300, 300) to (200, 250): the square is (200, 200)
+                // to (300, 300), so its centre is at x 250.
+                Reach.Call(fractal, "panelScreen_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 300, 300, 0));
+                Reach.Call(fractal, "panelScreen_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 200, 250, 0));
+                Reach.Call(fractal, "panelScreen_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 250, 0));
+                Assert.Equal(radius * 100 / width, fractal.Radious, 10);
+                Assert.Equal(-radius + 250 / width * 2 * radius, fractal.PositionInDimensions[0], 10);
+
+                double[] positions = fractal.PositionInDimensions;
+                Reach.Call(fractal, "panelScreen_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 400, 100, 0));
+                Reach.Call(fractal, "panelScreen_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 400, 100, 0));
+                Assert.Equal(radius * 100 / width, fractal.Radious, 10);
+                Assert.Equal(positions, fractal.PositionInDimensions);
+            }
+        }
+
+        [Fact]
         public void ButtonsStepByTheVariblesSteps()
         {
             using (Fractal2DInND fractal = new Fractal2DInND(3, 1, 0, 2))

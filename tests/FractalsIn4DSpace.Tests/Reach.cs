@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using FractalsIn4DSpace;
 using Xunit;
 
@@ -33,6 +35,23 @@ namespace FractalsIn4DSpace.Tests
             if (field != null)
                 return (T)field.GetValue(target);
             return (T)type.GetProperty(name, Flags).GetValue(target);
+        }
+
+        /// <summary>
+        /// Answers each modal dialog that opens while the returned timer runs, as a user would.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer(Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 10;
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                if (dialog != null)
+                    answer(dialog);
+            };
+            timer.Start();
+            return timer;
         }
 
         public static void WaitDone(FractalsMaker maker)
