@@ -470,15 +470,18 @@ namespace FractalsIn4DSpace {
 		}
 
 		public string GetEquations() {
-			return m_Maker.GetEquations();
+			return EquationsGenerated ? m_Maker.GetEquations() : "";
 		}
 
 		/// <summary>
-		/// Recolours the last computed fractal with the current variables without recalculating.
+		/// Recolours the last computed fractal with the current variables without recalculating;
+		/// does nothing until the equations exist.
 		/// </summary>
 		private void btnRedraw_Click(object sender, EventArgs e) {
-			m_ScreenFractal							= m_Maker.ReturnFractal(m_Varibles);
-			panelScreen.Invalidate();
+			if (EquationsGenerated) {
+				m_ScreenFractal						= m_Maker.ReturnFractal(m_Varibles);
+				panelScreen.Invalidate();
+			}
 		}
 
 		/// <summary>
