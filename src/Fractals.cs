@@ -145,9 +145,6 @@ namespace FractalsIn4DSpace
             fractal.Show();
         }
 
-        private MessageWindw m_Messge;
-        private Timer m_timer;
-
         /// <summary>
         /// Unlike the fixed-dimension entries, this path calls Init rather than InitSync. The
         /// chooser is shown only once the tick handler sees Initialized, and MessageWindw stays on
@@ -164,46 +161,46 @@ namespace FractalsIn4DSpace
                 FractalChooser fractal = new FractalChooser(dims.Dim, this);
                 fractal.Init();
 
-                m_Messge = new MessageWindw();
-                m_Messge.MdiParent = this;
-                m_Messge.Chooser = fractal;
+                MessageWindw messge = new MessageWindw();
+                messge.MdiParent = this;
+                messge.Chooser = fractal;
 
-                m_Messge.Show();
+                messge.Show();
 
-                // A new timer is created for each request. m_Messge and m_timer hold only the
-                // latest request, so opening a second N-dimensional fractal before the first is
-                // ready replaces both fields.
-                m_timer = new Timer();
-                m_timer.Interval = 100;
-                m_timer.Tick += new EventHandler(m_timer_Tick);
-                m_timer.Start();
+                // A new timer is created for each request and carries that request's message
+                // window, so a second N-dimensional fractal opened before the first is ready
+                // leaves the first one waiting on its own timer.
+                Timer timer = new Timer();
+                timer.Tag = messge;
+                timer.Interval = 100;
+                timer.Tick += new EventHandler(m_timer_Tick);
+                timer.Start();
 
             }
 
         }
 
         /// <summary>
-        /// Polls every 100 ms until the chooser opened from the N-dimensional entry reports
+        /// Polls every 100 ms until the chooser of the ticking timer's request reports
         /// Initialized. A Windows Forms timer ticks on the UI thread, so the forms can be touched
-        /// here directly. The chooser is parented, shown and started before the message window is
-        /// closed and the timer is stopped and set to null. Later ticks and later N-dimensional
-        /// requests then find no stale state.
+        /// here directly. The chooser is parented, shown and started before its message window is
+        /// closed and its timer is stopped and disposed, so no later tick finds that request again.
         /// </summary>
         private void m_timer_Tick(object sender, EventArgs e)
         {
-            if (m_Messge != null && m_Messge.Chooser != null && m_Messge.Chooser.Initialized)
+            Timer timer = (Timer)sender;
+            MessageWindw messge = (MessageWindw)timer.Tag;
+            if (messge.Chooser != null && messge.Chooser.Initialized)
             {
-                m_Messge.Chooser.MdiParent = this;
-                m_Messge.Chooser.Show();
-                m_Messge.Chooser.Start();
+                messge.Chooser.MdiParent = this;
+                messge.Chooser.Show();
+                messge.Chooser.Start();
 
-                m_Messge.Close();
-                m_Messge.Dispose();
-                m_Messge = null;
+                messge.Close();
+                messge.Dispose();
 
-                m_timer.Stop();
-                m_timer.Dispose();
-                m_timer = null;
+                timer.Stop();
+                timer.Dispose();
             }
         }
 
@@ -273,7 +270,7 @@ namespace FractalsIn4DSpace
         {
 
             // The Equations item is enabled only when the active child implements IEquations.
-            if (ActiveMdiChild != null)
+            if (ActiveMdiChild is IEquations)
             {
                 string equations = (ActiveMdiChild as IEquations).GetEquations();
                 EquationsShower sh = new EquationsShower();
@@ -429,12 +426,13 @@ namespace FractalsIn4DSpace
                         FractalFileData data = (ActiveMdiChild as Fractal2DInND).GetFractalFileData();
 
                         // FileMode.Create overwrites an existing file of the same name.
-                        FileStream stream = new FileStream(fd.FileName, FileMode.Create);
-                        XmlSerializer ser = new XmlSerializer(data.GetType());
-                        ser.Serialize(stream, data);
+                        using (FileStream stream = new FileStream(fd.FileName, FileMode.Create))
+                        {
+                            XmlSerializer ser = new XmlSerializer(data.GetType());
+                            ser.Serialize(stream, data);
 
-                        stream.Flush();
-                        stream.Dispose();
+                            stream.Flush();
+                        }
                     }
                     catch (Exception)
                     {

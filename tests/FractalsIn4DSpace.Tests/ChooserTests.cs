@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using FractalsLibrary.Workers;
 using Xunit;
@@ -53,6 +55,31 @@ namespace FractalsIn4DSpace.Tests
                 for (int y = 0; y < expected.Height; y += 7)
                     for (int x = 0; x < expected.Width; x += 7)
                         Assert.Equal(expected.GetPixel(x, y), shown.GetPixel(x, y));
+            }
+        }
+
+        [Fact]
+        public void EachDimensionTypedInOpensItsOwnChooser()
+        {
+            using (Fractals main = new Fractals())
+            using (Reach.Answer(dialog =>
+            {
+                Reach.Field<TextBox>(dialog, "txtDim").Text = "3";
+                Reach.Click(dialog, "btnOk_Click");
+            }))
+            {
+                main.Show();
+                // The second request comes before the first chooser is shown.
+                Reach.Click(main, "dFractalsInNDSpaceToolStripMenuItem_Click");
+                Reach.Click(main, "dFractalsInNDSpaceToolStripMenuItem_Click");
+                for (int i = 0; i < 300 && main.MdiChildren.OfType<MessageWindw>().Any(); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Empty(main.MdiChildren.OfType<MessageWindw>());
+                Assert.Equal(2, main.MdiChildren.OfType<FractalChooser>().Count(chooser => chooser.Visible));
+                main.Close();
             }
         }
 
