@@ -290,9 +290,9 @@ namespace FractalsIn4DSpace{
 
            double[] HowMuchInte = new double[maxIteration + 1];
            double temp = 0;
-           // The top slot is left at 0. Pixels equal to maxIteration are painted black, but a
+           // The top slot is filled too: pixels equal to maxIteration are painted black, but a
            // fractional value just below the next integer truncates into that slot.
-           for (int i = 0; i < maxIteration; i++)
+           for (int i = 0; i <= maxIteration; i++)
            {
                temp += ((double)NumberOfPixelsInWhatIteration[i] / (double)total);
                HowMuchInte[i] = temp;
