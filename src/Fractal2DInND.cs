@@ -21,7 +21,7 @@ namespace FractalsIn4DSpace {
 		private Point													m_RecBeg						= new Point();
 		private int														m_FractalNr;
 		private int														m_Dim;
-		private int														m_iHorozontal;
+		private int														m_iHorizontal;
 		private int														m_iVertical;
 		private PositionInDimension[]									m_PositionInDimension;
 		private bool													m_EquationsGenerated;
@@ -49,12 +49,12 @@ namespace FractalsIn4DSpace {
 		private Label													label1;
 		private Button													btnRedraw;
 		private GroupBox												groupBox1;
-		private Button													buttonRedraw;
-		private TextBox													textBox1;
+		private Button													btnRecalculate;
+		private TextBox													txtSmoothBrightness;
 		private TabPage													tabPaperRotations;
 		private GroupBox												groupBox3;
 		private Button													btnPlusPlus;
-		private Button													brnMinusMinus;
+		private Button													btnMinusMinus;
 		private Button													btnPlus;
 		private Button													btnMinus;
 		private TextBox													txtAngle;
@@ -98,7 +98,7 @@ namespace FractalsIn4DSpace {
 		}
 		public void SetVaribles(Varibles vars) {
 			m_Varibles					= vars;
-			textBox1.Text				= m_Varibles.LSmoothBrightness.ToString("f4");
+			txtSmoothBrightness.Text	= m_Varibles.LSmoothBrightness.ToString("f4");
 		}
 
 
@@ -143,12 +143,12 @@ namespace FractalsIn4DSpace {
 		/// finishes; with synch true they exist before the constructor goes on to load positions
 		/// and render.
 		/// </summary>
-		private void Init(int dim, int fractalNr, int HoroziontalChoosen, int VerticalChoosen, bool not_from_file, bool synch) {
+		private void Init(int dim, int fractalNr, int horizontalChosen, int verticalChosen, bool not_from_file, bool synch) {
 			this.m_FractalNr				= fractalNr;
 			this.m_Dim						= dim;
 			this.m_PositionInDimension		= new PositionInDimension[dim];
-			this.m_iHorozontal				= HoroziontalChoosen;
-			this.m_iVertical				= VerticalChoosen;
+			this.m_iHorizontal				= horizontalChosen;
+			this.m_iVertical				= verticalChosen;
 			if (not_from_file) {
 				this.m_Varibles				= Varibles.GetVaribles();
 			}
@@ -165,7 +165,7 @@ namespace FractalsIn4DSpace {
 			// Every position starts at 0.
 			for (int i = 0; i < dim; i++) {
 				m_PositionInDimension[i]		= new PositionInDimension();
-				if (i == HoroziontalChoosen || i == VerticalChoosen) {
+				if (i == horizontalChosen || i == verticalChosen) {
 					m_PositionInDimension[i].Set(0.0, dim, i, true, new PositionInDimension.MoveInDimensions(this.MoveInDimension), new PositionInDimension.RadiousPercent(this.RadiousPercent));
 				} else {
 					m_PositionInDimension[i].Set(0.0, dim, i, false, new PositionInDimension.MoveInDimensions(this.MoveInDimension), new PositionInDimension.RadiousPercent(this.RadiousPercent));
@@ -178,7 +178,7 @@ namespace FractalsIn4DSpace {
 
 			m_dRadious						= (Math.PI / 2);
 			txtRadious.Text					= m_dRadious.ToString("f4");
-			textBox1.Text					= m_Varibles.LSmoothBrightness.ToString("f4");
+			txtSmoothBrightness.Text		= m_Varibles.LSmoothBrightness.ToString("f4");
 			DoubleBuffered					= true;
 			// Only a new window starts polling here; when loading from a file the constructor
 			// starts the timer itself after restoring the state.
@@ -216,9 +216,9 @@ namespace FractalsIn4DSpace {
 			StartTimer();
 		}
 
-		public Fractal2DInND(int dim,int fractalNr, int HoroziontalChoosen, int VerticalChoosen) {
+		public Fractal2DInND(int dim,int fractalNr, int horizontalChosen, int verticalChosen) {
 			this.InitializeComponent();
-			Init(dim, fractalNr, HoroziontalChoosen, VerticalChoosen, true, false);				
+			Init(dim, fractalNr, horizontalChosen, verticalChosen, true, false);				
 		}
 
 		private double GetPercentOfRadious() {
@@ -333,10 +333,10 @@ namespace FractalsIn4DSpace {
 		/// Turns the view in the plane of the two screen axes by change radians and recalculates.
 		/// </summary>
 		private void Rotate(double change) {
-			Rotation rotation						= m_Rotations.Find(r => r.FirstDimension == m_iHorozontal && r.SecondDimension == m_iVertical);
+			Rotation rotation						= m_Rotations.Find(r => r.FirstDimension == m_iHorizontal && r.SecondDimension == m_iVertical);
 			if (rotation == null) {
 				rotation							= new Rotation();
-				rotation.FirstDimension				= m_iHorozontal;
+				rotation.FirstDimension				= m_iHorizontal;
 				rotation.SecondDimension			= m_iVertical;
 				m_Rotations.Add(rotation);
 			}
@@ -345,7 +345,7 @@ namespace FractalsIn4DSpace {
 			GetFractal(GetPositions());
 		}
 
-		private void brnMinusMinus_Click(object sender, EventArgs e) {
+		private void btnMinusMinus_Click(object sender, EventArgs e) {
 			Rotate(-Varibles.RotateValueChange * Varibles.PlusPlusMultiply);
 		}
 
@@ -412,22 +412,22 @@ namespace FractalsIn4DSpace {
 			}
 
 			if (shift) {
-				double iClientWidth					= panelScreen.ClientSize.Width;
-				double iClientHeight				= panelScreen.ClientSize.Height;
-				double iX							= m_Rectangle.X + m_Rectangle.Width / 2.0;
-				double iY							= m_Rectangle.Y + m_Rectangle.Height / 2.0;
+				double dClientWidth					= panelScreen.ClientSize.Width;
+				double dClientHeight				= panelScreen.ClientSize.Height;
+				double dX							= m_Rectangle.X + m_Rectangle.Width / 2.0;
+				double dY							= m_Rectangle.Y + m_Rectangle.Height / 2.0;
 				double dRadiousScreenMin			= -m_dRadious;
 				// Maps the square's centre from pixels to an offset from the current centre: pixel
 				// 0 gives -radius, the far edge +radius, so with width 500 and radius 1.5, pixel
 				// 375 gives -1.5 + 0.75 * 3 = 0.75.
-				double dx							= dRadiousScreenMin + iX / iClientWidth * 2 * m_dRadious;
-				double dy							= dRadiousScreenMin + iY / iClientHeight * 2* m_dRadious;
+				double dx							= dRadiousScreenMin + dX / dClientWidth * 2 * m_dRadious;
+				double dy							= dRadiousScreenMin + dY / dClientHeight * 2* m_dRadious;
 
 				// Only the two dimensions shown on screen move; every other position stays as it
 				// was. The square's centre is turned like every sampled point, so a rotated view
 				// zooms onto what the square showed.
 				double[] dCentre					= GetPositions();
-				m_PositionInDimension[m_iHorozontal].SetValueJ(GetX(m_PositionInDimension[m_iHorozontal].GetValueJ(),dx));
+				m_PositionInDimension[m_iHorizontal].SetValueJ(GetX(m_PositionInDimension[m_iHorizontal].GetValueJ(),dx));
 				m_PositionInDimension[m_iVertical].SetValueJ(GetX(m_PositionInDimension[m_iVertical].GetValueJ(), dy));
 				double[] dTarget					= GetPositions();
 				foreach (Rotation rotation in m_Rotations) {
@@ -445,7 +445,7 @@ namespace FractalsIn4DSpace {
 				// The new radius is half the square's width in screen pixels scaled to world
 				// units: with a 500 px panel, radius 1.5 and a 100 px square, it becomes 50 / 500
 				// * 1.5 * 2 = 0.3.
-				m_dRadious							= (m_Rectangle.Width / 2.0) / iClientWidth * m_dRadious * 2;
+				m_dRadious							= (m_Rectangle.Width / 2.0) / dClientWidth * m_dRadious * 2;
 				txtRadious.Text						= m_dRadious.ToString("f4");
 
 				GetFractal(dXs);				
@@ -464,7 +464,7 @@ namespace FractalsIn4DSpace {
 			}
 		}
 
-		private void buttonRedraw_Click(object sender, EventArgs e) {
+		private void btnRecalculate_Click(object sender, EventArgs e) {
 			double[] dXs							= GetPositions();
 			GetFractal(dXs);
 		}
@@ -488,9 +488,9 @@ namespace FractalsIn4DSpace {
 		/// Text that does not parse keeps focus in the box; a valid value updates both the shared
 		/// and the per-window brightness.
 		/// </summary>
-		private void textBox1_Validating(object sender, CancelEventArgs e) {
+		private void txtSmoothBrightness_Validating(object sender, CancelEventArgs e) {
 			double dVal				= 0.0;
-			if (!Double.TryParse(textBox1.Text, out dVal)) {
+			if (!Double.TryParse(txtSmoothBrightness.Text, out dVal)) {
 				e.Cancel			= true;
 			} else {
 				Varibles.SmoothBrightness								= dVal;
@@ -526,15 +526,15 @@ namespace FractalsIn4DSpace {
 			this.tabPaperRotations						= new TabPage();
 			this.tabPage1								= new TabPage();
 			this.groupBox2								= new GroupBox();
-			this.textBox1								= new TextBox();
+			this.txtSmoothBrightness					= new TextBox();
 			this.label1									= new Label();
 			this.btnRedraw								= new Button();
 			this.groupBox1								= new GroupBox();
-			this.buttonRedraw							= new Button();
+			this.btnRecalculate							= new Button();
 			this.txtAngle								= new TextBox();
 			this.groupBox3								= new GroupBox();
 			this.btnPlusPlus							= new Button();
-			this.brnMinusMinus							= new Button();
+			this.btnMinusMinus							= new Button();
 			this.btnPlus								= new Button();
 			this.btnMinus								= new Button();
 			this.tabPaperZoom.SuspendLayout();
@@ -699,7 +699,7 @@ namespace FractalsIn4DSpace {
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.Controls.Add(this.textBox1);
+			this.groupBox2.Controls.Add(this.txtSmoothBrightness);
 			this.groupBox2.Controls.Add(this.label1);
 			this.groupBox2.Controls.Add(this.btnRedraw);
 			this.groupBox2.Location						= new Point(6, 113);
@@ -709,14 +709,14 @@ namespace FractalsIn4DSpace {
 			this.groupBox2.TabStop						= false;
 			this.groupBox2.Text							= "Image";
 			// 
-			// textBox1
+			// txtSmoothBrightness
 			// 
-			this.textBox1.Location						= new Point(139, 22);
-			this.textBox1.Name							= "textBox1";
-			this.textBox1.Size							= new Size(66, 20);
-			this.textBox1.TabIndex						= 0;
-			this.textBox1.TextAlign						= HorizontalAlignment.Right;
-			this.textBox1.Validating					+= new CancelEventHandler(this.textBox1_Validating);
+			this.txtSmoothBrightness.Location			= new Point(139, 22);
+			this.txtSmoothBrightness.Name				= "txtSmoothBrightness";
+			this.txtSmoothBrightness.Size				= new Size(66, 20);
+			this.txtSmoothBrightness.TabIndex			= 0;
+			this.txtSmoothBrightness.TextAlign			= HorizontalAlignment.Right;
+			this.txtSmoothBrightness.Validating			+= new CancelEventHandler(this.txtSmoothBrightness_Validating);
 			// 
 			// label1
 			// 
@@ -739,7 +739,7 @@ namespace FractalsIn4DSpace {
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Controls.Add(this.buttonRedraw);
+			this.groupBox1.Controls.Add(this.btnRecalculate);
 			this.groupBox1.Location						= new Point(6, 6);
 			this.groupBox1.Name							= "groupBox1";
 			this.groupBox1.Size							= new Size(212, 101);
@@ -747,15 +747,15 @@ namespace FractalsIn4DSpace {
 			this.groupBox1.TabStop						= false;
 			this.groupBox1.Text							= "Fractal";
 			// 
-			// buttonRedraw
+			// btnRecalculate
 			// 
-			this.buttonRedraw.Location					= new Point(65, 43);
-			this.buttonRedraw.Name						= "buttonRedraw";
-			this.buttonRedraw.Size						= new Size(75, 23);
-			this.buttonRedraw.TabIndex					= 0;
-			this.buttonRedraw.Text						= "Recalculate";
-			this.buttonRedraw.UseVisualStyleBackColor	= true;
-			this.buttonRedraw.Click						+= new EventHandler(this.buttonRedraw_Click);
+			this.btnRecalculate.Location				= new Point(65, 43);
+			this.btnRecalculate.Name					= "btnRecalculate";
+			this.btnRecalculate.Size					= new Size(75, 23);
+			this.btnRecalculate.TabIndex				= 0;
+			this.btnRecalculate.Text					= "Recalculate";
+			this.btnRecalculate.UseVisualStyleBackColor	= true;
+			this.btnRecalculate.Click					+= new EventHandler(this.btnRecalculate_Click);
 			// 
 			// txtAngle
 			// 
@@ -769,7 +769,7 @@ namespace FractalsIn4DSpace {
 			// groupBox3
 			// 
 			this.groupBox3.Controls.Add(this.btnPlusPlus);
-			this.groupBox3.Controls.Add(this.brnMinusMinus);
+			this.groupBox3.Controls.Add(this.btnMinusMinus);
 			this.groupBox3.Controls.Add(this.btnPlus);
 			this.groupBox3.Controls.Add(this.btnMinus);
 			this.groupBox3.Controls.Add(this.txtAngle);
@@ -790,15 +790,15 @@ namespace FractalsIn4DSpace {
 			this.btnPlusPlus.UseVisualStyleBackColor	= true;
 			this.btnPlusPlus.Click						+= new EventHandler(this.btnPlusPlus_Click);
 			// 
-			// brnMinusMinus
+			// btnMinusMinus
 			// 
-			this.brnMinusMinus.Location					= new Point(65, 16);
-			this.brnMinusMinus.Name						= "brnMinusMinus";
-			this.brnMinusMinus.Size						= new Size(28, 23);
-			this.brnMinusMinus.TabIndex					= 2;
-			this.brnMinusMinus.Text						= "<<";
-			this.brnMinusMinus.UseVisualStyleBackColor	= true;
-			this.brnMinusMinus.Click					+= new EventHandler(this.brnMinusMinus_Click);
+			this.btnMinusMinus.Location					= new Point(65, 16);
+			this.btnMinusMinus.Name						= "btnMinusMinus";
+			this.btnMinusMinus.Size						= new Size(28, 23);
+			this.btnMinusMinus.TabIndex					= 2;
+			this.btnMinusMinus.Text						= "<<";
+			this.btnMinusMinus.UseVisualStyleBackColor	= true;
+			this.btnMinusMinus.Click					+= new EventHandler(this.btnMinusMinus_Click);
 			// 
 			// btnPlus
 			// 

@@ -151,7 +151,7 @@ namespace FractalsIn4DSpace.Tests
                 Assert.Equal(radius - radius * Varibles.ZoomPercent, fractal.Radious, 10);
 
                 Reach.Click(fractal, "btnPlus_Click");
-                Reach.Click(fractal, "brnMinusMinus_Click");
+                Reach.Click(fractal, "btnMinusMinus_Click");
                 Rotation rotation = Assert.Single(fractal.GetFractalFileData().Rotations);
                 Assert.Equal(new[] { 0, 2 }, new[] { rotation.FirstDimension, rotation.SecondDimension });
                 Assert.Equal(Varibles.RotateValueChange * (1 - Varibles.PlusPlusMultiply), rotation.Angle, 10);
