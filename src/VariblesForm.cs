@@ -14,7 +14,7 @@ namespace FractalsIn4DSpace
         private Label label2;
         private TextBox txtMovePercent;
         private TextBox txtZoomPercent;
-        private Button button2;
+        private Button btnOk;
         private TextBox txtRotate;
         private Label label3;
         private IContainer components = null;
@@ -50,7 +50,7 @@ namespace FractalsIn4DSpace
             Varibles.ZoomPercent = temp;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             // Setting DialogResult here lets the caller know the dialog ended through Ok.
             DialogResult = DialogResult.OK;
@@ -84,7 +84,7 @@ namespace FractalsIn4DSpace
             this.label2 = new System.Windows.Forms.Label();
             this.txtMovePercent = new System.Windows.Forms.TextBox();
             this.txtZoomPercent = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnOk = new System.Windows.Forms.Button();
             this.txtRotate = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -123,15 +123,15 @@ namespace FractalsIn4DSpace
             this.txtZoomPercent.TabIndex = 5;
             this.txtZoomPercent.Validating += new System.ComponentModel.CancelEventHandler(this.txtZoomPercent_Validating);
             // 
-            // button2
+            // btnOk
             // 
-            this.button2.Location = new System.Drawing.Point(129, 103);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 8;
-            this.button2.Text = "Ok";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnOk.Location = new System.Drawing.Point(129, 103);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 8;
+            this.btnOk.Text = "Ok";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // txtRotate
             // 
@@ -157,7 +157,7 @@ namespace FractalsIn4DSpace
             this.ClientSize = new System.Drawing.Size(229, 138);
             this.Controls.Add(this.txtRotate);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnOk);
             this.Controls.Add(this.txtZoomPercent);
             this.Controls.Add(this.txtMovePercent);
             this.Controls.Add(this.label2);
