@@ -161,19 +161,19 @@ namespace FractalsIn4DSpace
                 FractalChooser fractal = new FractalChooser(dims.Dim, this);
                 fractal.Init();
 
-                MessageWindw messge = new MessageWindw();
-                messge.MdiParent = this;
-                messge.Chooser = fractal;
+                MessageWindw messageWindow = new MessageWindw();
+                messageWindow.MdiParent = this;
+                messageWindow.Chooser = fractal;
 
-                messge.Show();
+                messageWindow.Show();
 
                 // A new timer is created for each request and carries that request's message
                 // window, so a second N-dimensional fractal opened before the first is ready
                 // leaves the first one waiting on its own timer.
                 Timer timer = new Timer();
-                timer.Tag = messge;
+                timer.Tag = messageWindow;
                 timer.Interval = 100;
-                timer.Tick += new EventHandler(m_timer_Tick);
+                timer.Tick += new EventHandler(timer_Tick);
                 timer.Start();
 
             }
@@ -186,18 +186,18 @@ namespace FractalsIn4DSpace
         /// here directly. The chooser is parented, shown and started before its message window is
         /// closed and its timer is stopped and disposed, so no later tick finds that request again.
         /// </summary>
-        private void m_timer_Tick(object sender, EventArgs e)
+        private void timer_Tick(object sender, EventArgs e)
         {
             Timer timer = (Timer)sender;
-            MessageWindw messge = (MessageWindw)timer.Tag;
-            if (messge.Chooser != null && messge.Chooser.Initialized)
+            MessageWindw messageWindow = (MessageWindw)timer.Tag;
+            if (messageWindow.Chooser != null && messageWindow.Chooser.Initialized)
             {
-                messge.Chooser.MdiParent = this;
-                messge.Chooser.Show();
-                messge.Chooser.Start();
+                messageWindow.Chooser.MdiParent = this;
+                messageWindow.Chooser.Show();
+                messageWindow.Chooser.Start();
 
-                messge.Close();
-                messge.Dispose();
+                messageWindow.Close();
+                messageWindow.Dispose();
 
                 timer.Stop();
                 timer.Dispose();
