@@ -54,19 +54,16 @@ namespace FractalsIn4DSpace{
         }
 
         /// <summary>
-        /// Paints white only the pixels whose value equals color and black everywhere else. The
-        /// running biggest value is gathered but never used.
+        /// Paints white only the pixels whose value equals color and black everywhere else.
         /// </summary>
         public static Bitmap ChangeBytesToBitmap(byte[][] Pixels, byte color)
         {
             Bitmap bb = new Bitmap(Pixels[0].Length, Pixels.Length);
-            byte biggest = 0;
 
             for (int y = 0; y < Pixels.Length; y++)
             {
                 for (int x = 0; x < Pixels[0].Length; x++)
                 {
-                    if (Pixels[y][x] > biggest && Pixels[y][x] != 255) biggest = Pixels[y][x];
                     if (color == Pixels[y][x])
                     {
                         bb.SetPixel(x, y, Color.White);
@@ -161,14 +158,10 @@ namespace FractalsIn4DSpace{
 
 
        /// <summary>
-       /// Clears the first 17 histogram slots, or all of them if the array is shorter. The sum
-       /// gathered in half is never used.
+       /// Clears the first 17 histogram slots, or all of them if the array is shorter.
        /// </summary>
        public static void RemoveSomeIterations(int[] Iterations)
        {
-           int half = 0;
-           for (int i = 0; i < Iterations.Length; i++)
-               half += Iterations[i];
            int howMany = 17;
 
            for (int i = 0; i < howMany && i < Iterations.Length; i++)
@@ -184,9 +177,9 @@ namespace FractalsIn4DSpace{
        /// Maps an iteration count into 0..1 relative to the min..max span. If max equals min, this
        /// divides by zero.
        /// </summary>
-       static double palette(int nr, double max_interation, double min_iteration)
+       static double palette(int nr, double max_iteration, double min_iteration)
        {
-           return ( (nr - min_iteration) / (max_interation - min_iteration));
+           return ( (nr - min_iteration) / (max_iteration - min_iteration));
        }
 
 
@@ -288,14 +281,14 @@ namespace FractalsIn4DSpace{
                total += NumberOfPixelsInWhatIteration[i];
            }
 
-           double[] HowMuchInte = new double[maxIteration + 1];
+           double[] CumulativeShare = new double[maxIteration + 1];
            double temp = 0;
            // The top slot is filled too: pixels equal to maxIteration are painted black, but a
            // fractional value just below the next integer truncates into that slot.
            for (int i = 0; i <= maxIteration; i++)
            {
-               temp += ((double)NumberOfPixelsInWhatIteration[i] / (double)total);
-               HowMuchInte[i] = temp;
+               temp += NumberOfPixelsInWhatIteration[i] / total;
+               CumulativeShare[i] = temp;
            }
 
 
@@ -320,10 +313,10 @@ namespace FractalsIn4DSpace{
                    {
                        // The cumulative share lies in 0..1, so scaling by 255 keeps the value
                        // within a byte.
-                       byte total2 = (byte)(HowMuchInte[(int)Pixels[y][x]] * 255);
-                       Color c = Color.FromArgb((byte)(((attR - infR) / 255d) * total2 + infR),
-                                               (byte)(((attG - infG) / 255d) * total2 + infG),
-                                               (byte)(((attB - infB) / 255d) * total2 + infB));
+                       byte share = (byte)(CumulativeShare[(int)Pixels[y][x]] * 255);
+                       Color c = Color.FromArgb((byte)(((attR - infR) / 255d) * share + infR),
+                                               (byte)(((attG - infG) / 255d) * share + infG),
+                                               (byte)(((attB - infB) / 255d) * share + infB));
 
                        bb.SetPixel(x, y, c);
                    }
@@ -368,7 +361,7 @@ namespace FractalsIn4DSpace{
                    }
                    else
                    {
-                       temp = (byte)(((double)IterationColorAmount[(int)Pixels[y][x]]) * 255);
+                       temp = (byte)(IterationColorAmount[(int)Pixels[y][x]] * 255);
                        c = Color.FromArgb((byte)(((attR - infR) / 255d) * temp + infR),
                                            (byte)(((attG - infG) / 255d) * temp + infG),
                                            (byte)(((attB - infB) / 255d) * temp + infB));
