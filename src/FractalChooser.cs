@@ -49,9 +49,8 @@ namespace FractalsIn4DSpace
             get
             {
                 int iloscFraktali = m_Maker.FractalsAmount();
-                // Rounds up, so 26 previews give 2 pages and 25 give 1. The literal 25 must stay
-                // equal to PageSize.
-                if (iloscFraktali % 25 == 0)
+                // Rounds up, so 26 previews give 2 pages and 25 give 1.
+                if (iloscFraktali % FractalChooser.PageSize == 0)
                     return iloscFraktali / FractalChooser.PageSize;
                 else
                     return iloscFraktali / FractalChooser.PageSize + 1;  
@@ -149,7 +148,7 @@ namespace FractalsIn4DSpace
             m_InitializingTask.Start();
         }
 
-        public FractalChooser(int dim, Form m_MdiParent)
+        public FractalChooser(int dim, Form mdiParent)
         {
             m_dim = dim;
             m_Maker = new FractalsMaker(m_dim);
@@ -162,7 +161,7 @@ namespace FractalsIn4DSpace
             for (int v = 0; v<m_Maker.FractalsAmount(); v++)
             {
                 SmallFractal fractalControl = new SmallFractal(dim, v);
-                fractalControl.MdiParent = m_MdiParent;
+                fractalControl.MdiParent = mdiParent;
                 m_SmallFractalControls.Add(fractalControl);
             }
             
@@ -219,7 +218,7 @@ namespace FractalsIn4DSpace
                         }
                     }
                     else
-                        progressBar1.Value = (int)((progressBar1.Maximum) * percent);
+                        progressBar1.Value = (int)(progressBar1.Maximum * percent);
                 }
             }
         }
@@ -256,7 +255,7 @@ namespace FractalsIn4DSpace
             GetTxtPageNr(out pageNr);
 
             flowLayoutPanel1.Controls.Clear();
-            // Shows indices from pageNr*25 up to the next multiple, stopping early on a short last
+            // Shows indices from pageNr*PageSize up to the next multiple, stopping early on a short last
             // page.
             for (int v = pageNr * PageSize; v < ((pageNr + 1) * PageSize) && v < m_SmallFractalControls.Count(); v++)
                 flowLayoutPanel1.Controls.Add(

@@ -3,8 +3,8 @@ using System;
 namespace FractalsIn4DSpace
 {
     /// <summary>
-    /// Saved with binary serialization, so every field type, including Rotation and Varibles, must
-    /// also be serializable.
+    /// Saved as XML with XmlSerializer, so every property type, including Rotation and Varibles,
+    /// must also be serializable that way.
     /// </summary>
     [Serializable]
     public class FractalFileData

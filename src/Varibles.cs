@@ -177,9 +177,9 @@ namespace FractalsIn4DSpace{
         static Varibles()
         {
             // Step defaults of 0.05. The rotate step is 5% of a full turn, about 0.314 rad.
-            MovePercent = (0.05);
-            ZoomPercent = (0.05);
-            RotatePercent = (0.05);
+            MovePercent = 0.05;
+            ZoomPercent = 0.05;
+            RotatePercent = 0.05;
             BackgroundColor = Color.DarkBlue;
             AttractorBorderColor =Color.White;
             PlusPlusMultiply = 5;
