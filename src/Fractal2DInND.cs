@@ -34,24 +34,24 @@ namespace FractalsIn4DSpace {
 		private IContainer												components						= null;
 		private ProgressBar												progressBar1;
 		private Panel													panelScreen;
-		private TabPage													tabPaperZoom;
+		private TabPage													tabPageZoom;
 		private GroupBox												groupBox4;
 		private Button													btnRadiousPlusPlus;
 		private Button													btnRadiousMinusMinus;
 		private Button													btnRadiousPlus;
 		private Button													btnRadiousMinus;
 		private TextBox													txtRadious;
-		private TabPage													tabPage2;
+		private TabPage													tabPagePosition;
 		private FlowLayoutPanel											flowLayoutPanel1;
-		private TabControl												tabPaperPosition;
-		private TabPage													tabPage1;
+		private TabControl												tabControl;
+		private TabPage													tabPageImage;
 		private GroupBox												groupBox2;
 		private Label													label1;
 		private Button													btnRedraw;
 		private GroupBox												groupBox1;
 		private Button													btnRecalculate;
 		private TextBox													txtSmoothBrightness;
-		private TabPage													tabPaperRotations;
+		private TabPage													tabPageRotations;
 		private GroupBox												groupBox3;
 		private Button													btnPlusPlus;
 		private Button													btnMinusMinus;
@@ -513,18 +513,18 @@ namespace FractalsIn4DSpace {
 			ComponentResourceManager resources			= new ComponentResourceManager(typeof(Fractal2DInND));
 			this.progressBar1							= new ProgressBar();
 			this.panelScreen							= new Panel();
-			this.tabPaperZoom							= new TabPage();
+			this.tabPageZoom							= new TabPage();
 			this.groupBox4								= new GroupBox();
 			this.btnRadiousPlusPlus						= new Button();
 			this.btnRadiousMinusMinus					= new Button();
 			this.btnRadiousPlus							= new Button();
 			this.btnRadiousMinus						= new Button();
 			this.txtRadious								= new TextBox();
-			this.tabPage2								= new TabPage();
+			this.tabPagePosition						= new TabPage();
 			this.flowLayoutPanel1						= new FlowLayoutPanel();
-			this.tabPaperPosition						= new TabControl();
-			this.tabPaperRotations						= new TabPage();
-			this.tabPage1								= new TabPage();
+			this.tabControl								= new TabControl();
+			this.tabPageRotations						= new TabPage();
+			this.tabPageImage							= new TabPage();
 			this.groupBox2								= new GroupBox();
 			this.txtSmoothBrightness					= new TextBox();
 			this.label1									= new Label();
@@ -537,12 +537,12 @@ namespace FractalsIn4DSpace {
 			this.btnMinusMinus							= new Button();
 			this.btnPlus								= new Button();
 			this.btnMinus								= new Button();
-			this.tabPaperZoom.SuspendLayout();
+			this.tabPageZoom.SuspendLayout();
 			this.groupBox4.SuspendLayout();
-			this.tabPage2.SuspendLayout();
-			this.tabPaperPosition.SuspendLayout();
-			this.tabPaperRotations.SuspendLayout();
-			this.tabPage1.SuspendLayout();
+			this.tabPagePosition.SuspendLayout();
+			this.tabControl.SuspendLayout();
+			this.tabPageRotations.SuspendLayout();
+			this.tabPageImage.SuspendLayout();
 			this.groupBox2.SuspendLayout();
 			this.groupBox1.SuspendLayout();
 			this.groupBox3.SuspendLayout();
@@ -568,16 +568,16 @@ namespace FractalsIn4DSpace {
 			this.panelScreen.MouseMove					+= new MouseEventHandler(this.panelScreen_MouseMove);
 			this.panelScreen.MouseUp					+= new MouseEventHandler(this.panelScreen_MouseUp);
 			// 
-			// tabPaperZoom
+			// tabPageZoom
 			// 
-			this.tabPaperZoom.Controls.Add(this.groupBox4);
-			this.tabPaperZoom.Location					= new Point(4, 22);
-			this.tabPaperZoom.Name						= "tabPaperZoom";
-			this.tabPaperZoom.Padding					= new Padding(3);
-			this.tabPaperZoom.Size						= new Size(224, 516);
-			this.tabPaperZoom.TabIndex					= 2;
-			this.tabPaperZoom.Text						= "Zoom";
-			this.tabPaperZoom.UseVisualStyleBackColor	= true;
+			this.tabPageZoom.Controls.Add(this.groupBox4);
+			this.tabPageZoom.Location					= new Point(4, 22);
+			this.tabPageZoom.Name						= "tabPageZoom";
+			this.tabPageZoom.Padding					= new Padding(3);
+			this.tabPageZoom.Size						= new Size(224, 516);
+			this.tabPageZoom.TabIndex					= 2;
+			this.tabPageZoom.Text						= "Zoom";
+			this.tabPageZoom.UseVisualStyleBackColor	= true;
 			// 
 			// groupBox4
 			// 
@@ -642,16 +642,16 @@ namespace FractalsIn4DSpace {
 			this.txtRadious.TabIndex					= 0;
 			this.txtRadious.TextAlign					= HorizontalAlignment.Right;
 			// 
-			// tabPage2
+			// tabPagePosition
 			// 
-			this.tabPage2.Controls.Add(this.flowLayoutPanel1);
-			this.tabPage2.Location						= new Point(4, 22);
-			this.tabPage2.Name							= "tabPage2";
-			this.tabPage2.Padding						= new Padding(3);
-			this.tabPage2.Size							= new Size(224, 516);
-			this.tabPage2.TabIndex						= 1;
-			this.tabPage2.Text							= "Position";
-			this.tabPage2.UseVisualStyleBackColor		= true;
+			this.tabPagePosition.Controls.Add(this.flowLayoutPanel1);
+			this.tabPagePosition.Location				= new Point(4, 22);
+			this.tabPagePosition.Name					= "tabPagePosition";
+			this.tabPagePosition.Padding				= new Padding(3);
+			this.tabPagePosition.Size					= new Size(224, 516);
+			this.tabPagePosition.TabIndex				= 1;
+			this.tabPagePosition.Text					= "Position";
+			this.tabPagePosition.UseVisualStyleBackColor	= true;
 			// 
 			// flowLayoutPanel1
 			// 
@@ -661,41 +661,41 @@ namespace FractalsIn4DSpace {
 			this.flowLayoutPanel1.Size					= new Size(215, 546);
 			this.flowLayoutPanel1.TabIndex				= 0;
 			// 
-			// tabPaperPosition
+			// tabControl
 			// 
-			this.tabPaperPosition.Anchor				= AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-			this.tabPaperPosition.Controls.Add(this.tabPage2);
-			this.tabPaperPosition.Controls.Add(this.tabPaperRotations);
-			this.tabPaperPosition.Controls.Add(this.tabPaperZoom);
-			this.tabPaperPosition.Controls.Add(this.tabPage1);
-			this.tabPaperPosition.Location				= new Point(12, 41);
-			this.tabPaperPosition.Name					= "tabPaperPosition";
-			this.tabPaperPosition.SelectedIndex			= 0;
-			this.tabPaperPosition.Size					= new Size(232, 542);
-			this.tabPaperPosition.TabIndex				= 1;
+			this.tabControl.Anchor						= AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+			this.tabControl.Controls.Add(this.tabPagePosition);
+			this.tabControl.Controls.Add(this.tabPageRotations);
+			this.tabControl.Controls.Add(this.tabPageZoom);
+			this.tabControl.Controls.Add(this.tabPageImage);
+			this.tabControl.Location					= new Point(12, 41);
+			this.tabControl.Name						= "tabControl";
+			this.tabControl.SelectedIndex				= 0;
+			this.tabControl.Size						= new Size(232, 542);
+			this.tabControl.TabIndex					= 1;
 			// 
-			// tabPaperRotations
+			// tabPageRotations
 			// 
-			this.tabPaperRotations.Controls.Add(this.groupBox3);
-			this.tabPaperRotations.Location				= new Point(4, 22);
-			this.tabPaperRotations.Name					= "tabPaperRotations";
-			this.tabPaperRotations.Padding				= new Padding(3);
-			this.tabPaperRotations.Size					= new Size(224, 516);
-			this.tabPaperRotations.TabIndex				= 4;
-			this.tabPaperRotations.Text					= "Rotations";
-			this.tabPaperRotations.UseVisualStyleBackColor	= true;
+			this.tabPageRotations.Controls.Add(this.groupBox3);
+			this.tabPageRotations.Location				= new Point(4, 22);
+			this.tabPageRotations.Name					= "tabPageRotations";
+			this.tabPageRotations.Padding				= new Padding(3);
+			this.tabPageRotations.Size					= new Size(224, 516);
+			this.tabPageRotations.TabIndex				= 4;
+			this.tabPageRotations.Text					= "Rotations";
+			this.tabPageRotations.UseVisualStyleBackColor	= true;
 			// 
-			// tabPage1
+			// tabPageImage
 			// 
-			this.tabPage1.Controls.Add(this.groupBox2);
-			this.tabPage1.Controls.Add(this.groupBox1);
-			this.tabPage1.Location						= new Point(4, 22);
-			this.tabPage1.Name							= "tabPage1";
-			this.tabPage1.Padding						= new Padding(3);
-			this.tabPage1.Size							= new Size(224, 516);
-			this.tabPage1.TabIndex						= 3;
-			this.tabPage1.Text							= "Image";
-			this.tabPage1.UseVisualStyleBackColor		= true;
+			this.tabPageImage.Controls.Add(this.groupBox2);
+			this.tabPageImage.Controls.Add(this.groupBox1);
+			this.tabPageImage.Location					= new Point(4, 22);
+			this.tabPageImage.Name						= "tabPageImage";
+			this.tabPageImage.Padding					= new Padding(3);
+			this.tabPageImage.Size						= new Size(224, 516);
+			this.tabPageImage.TabIndex					= 3;
+			this.tabPageImage.Text						= "Image";
+			this.tabPageImage.UseVisualStyleBackColor	= true;
 			// 
 			// groupBox2
 			// 
@@ -825,7 +825,7 @@ namespace FractalsIn4DSpace {
 			this.AutoScaleDimensions					= new SizeF(6F, 13F);
 			this.AutoScaleMode							= AutoScaleMode.Font;
 			this.ClientSize								= new Size(754, 595);
-			this.Controls.Add(this.tabPaperPosition);
+			this.Controls.Add(this.tabControl);
 			this.Controls.Add(this.panelScreen);
 			this.Controls.Add(this.progressBar1);
 			this.Icon									= ((Icon)(resources.GetObject("$this.Icon")));
@@ -833,13 +833,13 @@ namespace FractalsIn4DSpace {
 			this.Text									= "2D Fractal In 2D Space";
 			this.FormClosing							+= new FormClosingEventHandler(this.Fractal2DInND_FormClosing);
 			this.SizeChanged							+= new EventHandler(this.Fractal2DInND_SizeChanged);
-			this.tabPaperZoom.ResumeLayout(false);
+			this.tabPageZoom.ResumeLayout(false);
 			this.groupBox4.ResumeLayout(false);
 			this.groupBox4.PerformLayout();
-			this.tabPage2.ResumeLayout(false);
-			this.tabPaperPosition.ResumeLayout(false);
-			this.tabPaperRotations.ResumeLayout(false);
-			this.tabPage1.ResumeLayout(false);
+			this.tabPagePosition.ResumeLayout(false);
+			this.tabControl.ResumeLayout(false);
+			this.tabPageRotations.ResumeLayout(false);
+			this.tabPageImage.ResumeLayout(false);
 			this.groupBox2.ResumeLayout(false);
 			this.groupBox2.PerformLayout();
 			this.groupBox1.ResumeLayout(false);
