@@ -255,8 +255,8 @@ namespace FractalsIn4DSpace
             GetTxtPageNr(out pageNr);
 
             flowLayoutPanel1.Controls.Clear();
-            // Shows indices from pageNr*PageSize up to the next multiple, stopping early on a short last
-            // page.
+            // Shows indices from pageNr*PageSize up to the next multiple, stopping early on a short
+            // last page.
             for (int v = pageNr * PageSize; v < ((pageNr + 1) * PageSize) && v < m_SmallFractalControls.Count(); v++)
                 flowLayoutPanel1.Controls.Add(
                 m_SmallFractalControls[v]);
